@@ -10,8 +10,10 @@ public class GacAssemblyInspector
         string sVersion = string.Empty;
 
         // LoadFile binds to this exact path; if the file is absent or not a valid assembly it
-        // throws instead of returning null, so the null check below never handles a missing file.
-        Assembly myAssembly = Assembly.LoadFile(@"C:\Program Files\Microsoft Synchronization Services\ADO.NET\v1.0\Microsoft.Synchronization.Data.Server.dll");
+        // throws, and the catch leaves myAssembly null.
+        Assembly myAssembly = null;
+        try { myAssembly = Assembly.LoadFile(Environment.GetEnvironmentVariable("SYNC_SERVER_DLL") ?? @"C:\Program Files\Microsoft Synchronization Services\ADO.NET\v1.0\Microsoft.Synchronization.Data.Server.dll"); }
+        catch { }
         if (myAssembly != null)
         {
             // The GAC prompt appears only when the runtime resolved the assembly from the global
