@@ -23,7 +23,7 @@ public class GacAssemblyInspector
                 MessageBox.Show("Is this load from GAC?", "Load from GAC", MessageBoxButtons.OK);
             }
 
-            sStrongName = myAssembly.FullName.ToString();
+            sStrongName = myAssembly.FullName;
             AssemblyName myAssemblyName = myAssembly.GetName();
             Version myAssemblyVersion = myAssemblyName.Version;
 
